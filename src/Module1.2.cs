@@ -5,15 +5,15 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DisableWindow(CWnd* p) {
-        EnableWindow(*(int*)((nint)p + 32), 0);
+        EnableWindow((HWND__*)*(int*)((nint)p + 32), 0);
     }
 
     internal static unsafe void EnableWindowItem(CWnd* p) {
-        EnableWindow(*(int*)((nint)p + 32), 1);
+        EnableWindow((HWND__*)*(int*)((nint)p + 32), 1);
     }
 
     internal static unsafe void InitializeApplication(CEstimateToolApp* p) {
-        WinAppInitInstance((CWinApp*)p);
+        cic((CWinApp*)p);
     }
 
     /// <summary>
@@ -28,7 +28,7 @@ internal partial class Module1 {
             if (data != null) {
                 *(int*)((nint)data + 4) = 0;
                 *(int*)((nint)data + 8) = 1;
-                *(int*)data = (int)ConvertStringToBstr(s);
+                *(int*)data = (int)ckr(s);
                 result = data;
             } else {
                 result = null;
@@ -60,7 +60,7 @@ internal partial class Module1 {
             return null;
         }
         if (*(int*)((nint)data + 4) == 0) {
-            *(int*)((nint)data + 4) = (int)ConvertBstrToString(*(int*)data);
+            *(int*)((nint)data + 4) = (int)ckq((char*)*(int*)data);
         }
         return (sbyte*)*(int*)((nint)data + 4);
     }
@@ -75,8 +75,8 @@ internal partial class Module1 {
     /// other, the shorter one sorts first, e.g. "ab" comes before "abc".
     /// </summary>
     internal static unsafe int CompareBstr(_bstr_t.Data_t* p, _bstr_t.Data_t* str) {
-        uint lengthA = SysStringLen(*(int*)p);
-        uint lengthB = SysStringLen(*(int*)str);
+        uint lengthA = SysStringLen((char*)*(int*)p);
+        uint lengthB = SysStringLen((char*)*(int*)str);
         uint remaining = lengthA;
         if (lengthA > lengthB) {
             remaining = lengthB;
@@ -102,7 +102,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void InitAboutDialog(CAboutDlg* p) {
-        InitDialogBase((CDialog*)p);
+        ceg((CDialog*)p);
     }
 
     internal static unsafe void ExchangeAboutData(CAboutDlg* p, CDataExchange* pDX) {
@@ -126,7 +126,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe AFX_MSGMAP* GetMessageMapOfDialog(CEstimateToolDlg* p) {
-        return GetDialogMessageMap();
+        return cew();
     }
 
     internal static unsafe HICON__* GetIconHandle(CEstimateToolDlg* p) {
@@ -136,16 +136,16 @@ internal partial class Module1 {
     internal static unsafe void SetAllListItemsChecked(CEstimateToolDlg* p) {
         // Reads the check state of the control whose window handle is at offset 1712; a result of
         // 1 checks every row and anything else unchecks every row.
-        bool isChecked = SendMessageA(*(int*)((nint)p + 1712), 240u, 0u, 0) == 1;
-        int count = SendMessageA(*(int*)((nint)p + 1208), 4100u, 0u, 0);
+        bool isChecked = SendMessageA((HWND__*)*(int*)((nint)p + 1712), 240u, 0u, 0) == 1;
+        int count = SendMessageA((HWND__*)*(int*)((nint)p + 1208), 4100u, 0u, 0);
         CListCtrl* list = (CListCtrl*)((nint)p + 1176);
         for (int index = 0; index < count; index++) {
-            SetListItemCheck(list, index, isChecked ? 1 : 0);
+            cjp(list, index, isChecked ? 1 : 0);
         }
     }
 
     internal static unsafe void ResetDialogState(CEstimateToolDlg* p) {
-        DialogReset((CWnd*)p);
+        cjm((CWnd*)p);
     }
 
     internal static unsafe void RefreshLineItems(CEstimateToolDlg* p) {
@@ -443,19 +443,19 @@ internal partial class Module1 {
     }
 
     internal static unsafe int GetProgressPosition(CProgressCtrl* p) {
-        return SendMessageA(*(int*)((nint)p + 32), 1029u, 0u, 0);
+        return SendMessageA((HWND__*)*(int*)((nint)p + 32), 1029u, 0u, 0);
     }
 
     internal static unsafe int GetListItemCount(CListCtrl* p) {
-        return SendMessageA(*(int*)((nint)p + 32), 4100u, 0u, 0);
+        return SendMessageA((HWND__*)*(int*)((nint)p + 32), 4100u, 0u, 0);
     }
 
     internal static unsafe int SetProgressPosition(CProgressCtrl* p, int nPos) {
-        return SendMessageA(*(int*)((nint)p + 32), 1026u, (uint)nPos, 0);
+        return SendMessageA((HWND__*)*(int*)((nint)p + 32), 1026u, (uint)nPos, 0);
     }
 
     internal static unsafe int StepProgress(CProgressCtrl* p, int nStep) {
-        return SendMessageA(*(int*)((nint)p + 32), 1028u, (uint)nStep, 0);
+        return SendMessageA((HWND__*)*(int*)((nint)p + 32), 1028u, (uint)nStep, 0);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -500,7 +500,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe int ShowMessageBox(CWnd* p, sbyte* lpszText, sbyte* lpszCaption, uint nType) {
-        return WindowMessageBox(p, lpszText, lpszCaption, nType);
+        return cjt(p, lpszText, lpszCaption, nType);
     }
 
     internal static void ThrowComError(int hr) {
@@ -518,7 +518,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void UnlockSingleLock(CSingleLock* p) {
-        SingleLockUnlock(p);
+        cmb(p);
     }
 
     internal static unsafe int InitCriticalSectionSafe(CCriticalSection* p) {
@@ -578,15 +578,15 @@ internal partial class Module1 {
     }
 
     internal static unsafe CRuntimeClass* GetListCtrlExClass() {
-        return GetListCtrlRuntimeClass();
+        return cly();
     }
 
     internal static unsafe AFX_MSGMAP* GetMessageMapOfListCtrl(CListCtrlEx* p) {
-        return GetListCtrlExMessageMap();
+        return clq();
     }
 
     internal static unsafe uint GetItemData(CListCtrlEx* p, int nItem) {
-        CListCtrlEx.ItemData* itemData = FindItemData((CListCtrl*)p, nItem);
+        CListCtrlEx.ItemData* itemData = (CListCtrlEx.ItemData*)clp((CListCtrl*)p, nItem);
         // Rows without an attached record report 0, the same value as a row whose data was set to
         // 0.
         if (itemData == null) {
@@ -596,14 +596,14 @@ internal partial class Module1 {
     }
 
     internal static unsafe int InsertListItem(CListCtrlEx* p, int nItem, sbyte* lpszItem) {
-        int index = InsertListItemCore((CListCtrl*)p, 1u, nItem, lpszItem, 0u, 0u, 0, 0);
+        int index = clo((CListCtrl*)p, 1u, nItem, lpszItem, 0u, 0u, 0, 0);
         // Every inserted row gets a record at once, so later lookups on this row find one.
         SetItemData(p, index, 0u);
         return index;
     }
 
     internal static unsafe int SetItemData(CListCtrlEx* p, int nItem, uint dwData) {
-        CListCtrlEx.ItemData* itemData = FindItemData((CListCtrl*)p, nItem);
+        CListCtrlEx.ItemData* itemData = (CListCtrlEx.ItemData*)clp((CListCtrl*)p, nItem);
         // On first use a 52-byte record is allocated and kept in the pointer array at offset 116,
         // at index equal to the array's current count, so it is appended; on later calls only the
         // value at offset 48 is updated.
@@ -624,18 +624,18 @@ internal partial class Module1 {
                 }
             }
             itemData = created;
-            PtrArraySetAtGrow((CPtrArray*)((nint)p + 116), *(int*)((nint)p + 116 + 8), (void*)created);
+            cln((CPtrArray*)((nint)p + 116), *(int*)((nint)p + 116 + 8), (void*)created);
         } else {
             *(int*)((nint)itemData + 48) = (int)dwData;
         }
         // The record pointer itself is stored as the row's item data, with mask 4.
-        return SetListItem((CListCtrl*)p, nItem, 0, 4u, 0, 0, 0u, 0u, itemData);
+        return clm((CListCtrl*)p, nItem, 0, 4u, null, 0, 0u, 0u, (int)itemData);
     }
 
     internal static unsafe int DeleteListItem(CListCtrlEx* p, int nItem) {
         // The row's record is removed before the row, while the index still refers to it.
         RemoveItemData(p, nItem);
-        return SendMessageA(*(int*)((nint)p + 32), 4104u, (uint)nItem, 0);
+        return SendMessageA((HWND__*)*(int*)((nint)p + 32), 4104u, (uint)nItem, 0);
     }
 
     internal static unsafe void OnColumnClick(CListCtrlEx* p, tagNMHDR* pNMHDR, int* pResult) {

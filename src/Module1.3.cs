@@ -35,7 +35,7 @@ internal partial class Module1 {
             resolved = backColor != 0xffffffff || textColor != 0xffffffff;
         }
         if (!resolved) {
-            CListCtrlEx.ItemData* item = clp((CListCtrl*)p, row);
+            CListCtrlEx.ItemData* item = (CListCtrlEx.ItemData*)clp((CListCtrl*)p, row);
             if (item != null) {
                 backColor = (uint)(*(int*)((nint)item + 0x28));
                 textColor = (uint)(*(int*)((nint)item + 0x2c));
@@ -134,7 +134,7 @@ internal partial class Module1 {
         if (nRow >= 0) {
             HWND__* hwnd = *(HWND__**)((nint)p + 0x20);
             if (nRow < SendMessageA(hwnd, 0x1004, 0, 0)) {
-                CListCtrlEx.ItemData* item = clp((CListCtrl*)p, nRow);
+                CListCtrlEx.ItemData* item = (CListCtrlEx.ItemData*)clp((CListCtrl*)p, nRow);
                 if (item != null) {
                     return *(int*)((nint)item + 0x10);
                 }
@@ -175,7 +175,7 @@ internal partial class Module1 {
         int index = SendMessageA(hwnd, 0x100c, 0xffffffff, 2);
         if (-1 < index) {
             do {
-                aqb(p, index);
+                RemoveItemData(p, index);
                 SendMessageA(*(HWND__**)((nint)p + 0x20), 0x1008, (uint)index, 0);
                 hwnd = *(HWND__**)((nint)p + 0x20);
                 index = SendMessageA(hwnd, 0x100c, 0xffffffff, 2);
@@ -263,7 +263,7 @@ internal partial class Module1 {
                 // A short read raises an archive exception with cause 3. Any elements already read
                 // stay in the buffer.
                 if (ckx(ar, (void*)cursor, bytes) != bytes) {
-                    AfxThrowArchiveException(3, 0);
+                    AfxThrowArchiveException(3, null);
                     return;
                 }
                 remaining = remaining - chunk;
@@ -402,7 +402,7 @@ internal partial class Module1 {
                 uint chunk = remaining < 0x1fffffffu ? remaining : 0x1fffffffu;
                 uint bytes = chunk * 4u;
                 if (ckx(ar, (void*)cursor, bytes) != bytes) {
-                    AfxThrowArchiveException(3, 0);
+                    AfxThrowArchiveException(3, null);
                     return;
                 }
                 remaining = remaining - chunk;
@@ -433,7 +433,7 @@ internal partial class Module1 {
                 uint chunk = remaining < 0x1fffffffu ? remaining : 0x1fffffffu;
                 uint bytes = chunk * 4u;
                 if (ckx(ar, (void*)cursor, bytes) != bytes) {
-                    AfxThrowArchiveException(3, 0);
+                    AfxThrowArchiveException(3, null);
                     return;
                 }
                 remaining = remaining - chunk;
@@ -490,7 +490,7 @@ internal partial class Module1 {
             QB_EstimateLineitem* sourceLast = *(QB_EstimateLineitem**)((nint)_Right + 16);
             int newCount = (int)((nint)sourceLast - (nint)sourceFirst) / 224;
             if (newCount == 0) {
-                amu(p);
+                ClearLineItems(p);
             }
             else {
                 QB_EstimateLineitem* first = *(QB_EstimateLineitem**)((nint)p + 12);
@@ -502,7 +502,7 @@ internal partial class Module1 {
                     QB_EstimateLineitem* newLast = CopyLineItemRange(sourceFirst, sourceLast, first);
                     QB_EstimateLineitem* oldLast = *(QB_EstimateLineitem**)((nint)p + 16);
                     for (QB_EstimateLineitem* item = newLast; item != oldLast; item = (QB_EstimateLineitem*)((nint)item + 224)) {
-                        aoo(item);
+                        DestroyLineItem(item);
                     }
                     *(QB_EstimateLineitem**)((nint)p + 16) =
                         (QB_EstimateLineitem*)((nint)(*(QB_EstimateLineitem**)((nint)p + 12)) + newCount * 224);
@@ -529,7 +529,7 @@ internal partial class Module1 {
                         // pointer is not updated.
                         if (first != null) {
                             for (QB_EstimateLineitem* item = first; item != last; item = (QB_EstimateLineitem*)((nint)item + 224)) {
-                                aoo(item);
+                                DestroyLineItem(item);
                             }
                             delete(*(void**)((nint)p + 12));
                         }

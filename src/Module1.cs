@@ -13,7 +13,7 @@ using Support;
 /// process. The members are public, but the class is internal, so code outside this assembly cannot
 /// reach them.
 /// </summary>
-internal class Module1
+internal partial class Module1
 {
 	/// <summary>
 	/// FixedAddressValueType keeps this static at one address for the life of the application
@@ -93,7 +93,7 @@ internal class Module1
 	/// save the thread's last error right after the call. Marshal.GetLastWin32Error then reports
 	/// this call's error even if the runtime has made other system calls since.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void _amsg_exit(int p0);
@@ -121,22 +121,22 @@ internal class Module1
 	/// native side must not keep that pointer after returning. Characters with no ANSI equivalent
 	/// are replaced during the copy.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public extern static void cdq(string p0, Exception p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public extern static void cdq(string p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public extern static void cdr();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public extern static void cds(Exception p0, Exception p1);
@@ -146,7 +146,7 @@ internal class Module1
 	/// instance. Native code may call it only while managed code still holds a reference to the
 	/// delegate. After the delegate is collected, a later call jumps into freed memory.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public extern static void cdt(EventHandler p0);
@@ -155,7 +155,7 @@ internal class Module1
 	/// _cexit runs the registered exit handlers and flushes open streams, but leaves the process
 	/// running.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public extern static void _cexit();
@@ -163,7 +163,7 @@ internal class Module1
 	/// <summary>
 	/// terminate never returns. It ends the process.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public extern static void terminate();
@@ -174,17 +174,17 @@ internal class Module1
 	/// null, which in general is not zero, so test encoded slots against that value and not against
 	/// zero.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void* _encode_pointer(void* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static void* _decode_pointer(void* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void* _encoded_null();
@@ -195,47 +195,47 @@ internal class Module1
 	/// ThisCall exists only on x86, which is one more reason these declarations tie the process to
 	/// 32 bits.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static std.ObjectSlot* cdv(std.ObjectSlot* p0, std.ObjectSlot* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static void cdw(std.ObjectSlot* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static sbyte* cdx(std.ObjectSlot* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void* @new(uint p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void delete(void* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void cdy(void* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static std.exception* cdz(std.exception* p0, std.exception* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static void cea(std.exception* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
@@ -253,7 +253,7 @@ internal class Module1
 	/// cdz has three overloads. A null literal as the second argument is ambiguous between
 	/// std.exception* and sbyte** and does not compile, so cast it to the intended pointer type.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static std.exception* cdz(std.exception* p0, sbyte** p1);
@@ -261,7 +261,7 @@ internal class Module1
 	/// <summary>
 	/// The two sbyte arguments are single 8-bit characters passed by value, not strings.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int ceb(ComStringHandle* p0, sbyte p1, sbyte p2);
@@ -270,117 +270,117 @@ internal class Module1
 	/// A null literal as p1 is ambiguous between this overload and the ObjectSlot* one and does not
 	/// compile, so cast it to the intended pointer type.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static std.ObjectSlot* cdv(std.ObjectSlot* p0, sbyte* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static void cec(CDialog* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void ced(CDialog* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static void cee(CDialog* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static void cef(CDialog* p0, CFont* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int ceg(CDialog* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int ceh(CDialog* p0, DLGTEMPLATE* p1, CWnd* p2, void* p3);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int ceh(CDialog* p0, void* p1, CWnd* p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int akd(CDialog* p0, sbyte* p1, CWnd* p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static _AFX_OCC_DIALOG_INFO* cei(CDialog* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cej(CDialog* p0, _AFX_OCC_DIALOG_INFO* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int cek(CDialog* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cel(CDialog* p0, tagMSG* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cem(CDialog* p0, uint p1, int p2, void* p3, AFX_CMDHANDLERINFO* p4);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static sbyte* cen(std.exception* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int cep(CListCtrl* p0, int p1, int p2, sbyte* p3);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int ceq(CDateTimeCtrl* p0, COleDateTime* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void cer(CWnd* p0, sbyte* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static sbyte* ces(StringView* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cet(CListCtrl* p0, int p1, sbyte* p2, int p3, int p4, int p5);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static int ceu(ComStringHandle* p0, uint p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static int cev(CDialog* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static AFX_MSGMAP* cew();
@@ -390,172 +390,172 @@ internal class Module1
 	/// exchanges do not subclass it again. The CWnd object must outlive the dialog window it is
 	/// attached to.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void DDX_Control(CDataExchange* p0, int p1, CWnd* p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static CRuntimeClass* cex(CDateTimeCtrl* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static void cey(CDateTimeCtrl* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cez(CDateTimeCtrl* p0, uint p1, tagRECT* p2, CWnd* p3, uint p4);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static CWnd* cfa(CWnd* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void cfb(CWnd* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static CRuntimeClass* cfc(CEdit* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static void cfd(CEdit* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cfe(CCmdTarget* p0, uint p1, int p2, void* p3, AFX_CMDHANDLERINFO* p4);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void cff(CWnd* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cfg(CCmdTarget* p0, int p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cfh(CCmdTarget* p0, _GUID* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static uint cfi(CCmdTarget* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static CTypeLibCache* cfj(CCmdTarget* p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static int cfk(CCmdTarget* p0, uint p1, ITypeLib** p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static AFX_MSGMAP* cfl(CWnd* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static AFX_OLECMDMAP* cfm(CCmdTarget* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static AFX_DISPMAP* cfn(CCmdTarget* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static AFX_CONNECTIONMAP* cfo(CCmdTarget* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static AFX_INTERFACEMAP* cfp(CWnd* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static AFX_EVENTSINKMAP* cfq(CCmdTarget* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cfr(CCmdTarget* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static IUnknown* cfs(CCmdTarget* p0, void* p1);
 
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int cft(CCmdTarget* p0, CPtrArray* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static IConnectionPoint* cfu(CCmdTarget* p0, _GUID* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static void cfv(CWnd* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int cfw(CWnd* p0, sbyte* p1, sbyte* p2, uint p3, tagRECT* p4, CWnd* p5, uint p6, CCreateContext* p7);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cfx(CWnd* p0, uint p1, sbyte* p2, sbyte* p3, uint p4, tagRECT* p5, CWnd* p6, uint p7, void* p8);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cfx(CWnd* p0, uint p1, sbyte* p2, sbyte* p3, uint p4, int p5, int p6, int p7, int p8, HWND__* p9, HMENU__* p10, void* p11);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int cfy(CWnd* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cfz(CWnd* p0, tagCREATESTRUCTA* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void cga(CWnd* p0, tagRECT* p1, uint p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static CMenu* cgb(CWnd* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cgc(CWnd* p0, CMenu* p1);
@@ -564,53 +564,53 @@ internal class Module1
 	/// CPoint is passed by value, so its managed layout must match the native one exactly: two
 	/// consecutive 32-bit ints, x then y.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cgd(CWnd* p0, CPoint p1, tagTOOLINFOA* p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static CScrollBar* cge(CWnd* p0, int p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void cgf(CWnd* p0, uint p1, uint p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static void cgg(CWnd* p0, uint p1, uint p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void cgh(CWnd* p0, uint p1, uint p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cgi(CWnd* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void cgj(CWnd* p0, int p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int cgk(CWnd* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cgl(CWnd* p0, IDispatch** p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cgm(CWnd* p0, int* p1);
 
@@ -619,118 +619,118 @@ internal class Module1
 	/// belongs to the caller, so the callee must not free it, and the caller clears it afterwards
 	/// exactly once.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int cgn(CWnd* p0, tagVARIANT p1, IDispatch** p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int cgo(CWnd* p0, tagVARIANT p1, char** p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cgp(CWnd* p0, tagVARIANT p1, char** p2);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static int cgq(CWnd* p0, tagVARIANT p1, char** p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cgr(CWnd* p0, tagVARIANT p1, tagVARIANT* p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cgs(CWnd* p0, tagVARIANT p1, tagVARIANT* p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cgt(CWnd* p0, tagVARIANT p1, char** p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int cgu(CWnd* p0, char** p1, tagVARIANT p2, int* p3);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int cgv(CWnd* p0, tagVARIANT p1, char** p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cgw(CWnd* p0, tagVARIANT* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cgx(CWnd* p0, tagVARIANT* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cgy(CWnd* p0, tagVARIANT p1, char** p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int cgz(CWnd* p0, int p1, tagVARIANT p2);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static int cha(CWnd* p0, int* p1, int* p2, int* p3, int* p4, tagVARIANT p5);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static int chb(CWnd* p0, int p1, tagVARIANT p2, tagVARIANT* p3);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int chc(CWnd* p0, int p1, int p2, tagVARIANT* p3);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int chd(CWnd* p0, tagVARIANT p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int che(CWnd* p0, tagVARIANT p1, char* p2);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static int chf(CWnd* p0, tagVARIANT p1, char* p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int chg(CWnd* p0, IAccessibleProxy* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int chh(CWnd* p0, uint p1, int p2, int* p3);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int chi(CWnd* p0, uint p1, int p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int chj(CWnd* p0, uint p1, int p2, int* p3);
 
@@ -743,87 +743,87 @@ internal class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int EnableWindow(HWND__* p0, int p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int chl(CWnd* p0, tagMSG* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int chm(CWnd* p0, COleControlSite* p1, int p2, tagVARIANT* p3);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int chn(CWnd* p0, uint p1, uint p2, int p3);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static int cho(CWnd* p0, uint p1, uint p2, int p3, int* p4);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int chp(CWnd* p0, uint p1, uint p2, int p3);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void chq(CWnd* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int chr(CWnd* p0, uint p1, uint p2, int p3, int* p4);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int chs(CWnd* p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static int cht(CWnd* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int chu(CWnd* p0, COleControlContainer** p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int chv(CWnd* p0, COleControlContainer* p1, COleControlSite** p2, uint p3, _GUID* p4);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int chw(CWnd* p0, _AFX_OCC_DIALOG_INFO* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static _AFX_OCC_DIALOG_INFO* chx(CWnd* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static void chy(CDialog* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static CDialog* chz(CDialog* p0, uint p1, CWnd* p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void cia(ComStringHandle* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static ComStringHandle* cib(ComStringHandle* p0);
@@ -832,11 +832,11 @@ internal class Module1
 	/// Invokes the invalid-parameter handler. With the default handler the process ends here.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public extern static void _invalid_parameter_noinfo();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void __CxxUnregisterExceptionObject(void* p0, int p1);
@@ -846,11 +846,11 @@ internal class Module1
 	/// argument.
 	/// </summary>
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int __CxxQueryExceptionSize();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int __CxxDetectRethrow(void* p0);
@@ -859,14 +859,14 @@ internal class Module1
 	/// A successful register must be matched by __CxxUnregisterExceptionObject on the same buffer
 	/// on every path out of the handler, including exceptional ones.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int __CxxRegisterExceptionObject(void* p0, void* p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
 	/// <summary>
@@ -878,7 +878,7 @@ internal class Module1
 	[DllImport("kernel32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static std.exception* cdz(std.exception* p0);
@@ -932,146 +932,147 @@ internal class Module1
 	/// Throws _com_error for HRESULT p0. It never returns, so code after it runs only if the
 	/// exception is caught further up.
 	/// </summary>
+	[DllImport("native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	public extern static void _com_issue_error(int p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static int cic(CWinApp* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static HINSTANCE__* cid(CWinApp* p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static void cie(CWinApp* p0, uint p1, uint p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void cif(CWinApp* p0, uint p1, uint p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void cig(CWinApp* p0, uint p1, uint p2);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static int cih(CWinApp* p0, sbyte* p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static void cii(CWinApp* p0, int p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static int cij(CWinApp* p0, sbyte* p1, uint p2, uint p3);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cik(CWinApp* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int cil(CWinApp* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void cim(CWinApp* p0, sbyte* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static CDocument* cin(CWinApp* p0, sbyte* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cio(CWinApp* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cip(CWinApp* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static void ciq(CWinApp* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void cir(CWinThread* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static CWnd* cis(CWinThread* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cit(CWinThread* p0, int p1, tagMSG* p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int ciu(CWinApp* p0, CException* p1, tagMSG* p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int civ(CWinApp* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int ciw(CWinThread* p0, tagMSG* p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static int cix(CWinApp* p0, int p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int ciy(CWinThread* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int ciz(CWinThread* p0, tagMSG* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cja(CWinApp* p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static AFX_INTERFACEMAP* cjb(CCmdTarget* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void cjc(CCmdTarget* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static CRuntimeClass* cjd(CWinApp* p0);
@@ -1080,12 +1081,12 @@ internal class Module1
 	/// This call must come before any dialog that hosts ActiveX controls is created. Dialogs
 	/// created earlier cannot host such controls.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void AfxEnableControlContainer(COccManager* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cje(CWinApp* p0);
@@ -1096,31 +1097,31 @@ internal class Module1
 	/// registered cannot be created. A nonzero result means success.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int InitCommonControlsEx(tagINITCOMMONCONTROLSEX* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void cjf(CWinApp* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static CWinApp* cjg(CWinApp* p0, sbyte* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static AFX_MSGMAP* cjh();
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void cji(CWinApp* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static ComStringHandle* cib(ComStringHandle* p0, ComStringHandle* p1);
@@ -1132,26 +1133,26 @@ internal class Module1
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public unsafe extern static bool cjj(StringView* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static ComStringHandle* cjk(ComStringHandle* p0, StringView* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static ComStringHandle* cjk(ComStringHandle* p0, sbyte* p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static CRuntimeClass* cjl(CDialog* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void cjm(CWnd* p0);
@@ -1161,19 +1162,19 @@ internal class Module1
 	/// 12. Text with no leading number gives 0, which looks the same as a real 0. Values past the
 	/// int range come back clamped to INT_MAX or INT_MIN.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int atoi(sbyte* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static ComStringHandle* cjn(CListCtrl* p0, ComStringHandle* p1, int p2, int p3);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static int cjo(CListCtrl* p0, int p1);
 
 	[DllImport("dbghelp", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
@@ -1181,7 +1182,7 @@ internal class Module1
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static short ValidateRegistration(int p0, char* p1, char* p2, byte* p3, int* p4);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int cjp(CListCtrl* p0, int p1, int p2);
@@ -1195,7 +1196,7 @@ internal class Module1
 	[DllImport("oleaut32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static int VarUdateFromDate(double p0, uint p1, UDATE* p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static sbyte* cjq(StringView* p0, int p1);
@@ -1205,12 +1206,12 @@ internal class Module1
 	/// written without the terminator, so "%Y-%m-%d" needs 11 bytes and returns 10. If the output
 	/// does not fit, the result is 0 and the buffer contents are unspecified.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static uint strftime(sbyte* p0, uint p1, sbyte* p2, tm* p3);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cjr(CWnd* p0, int p1);
@@ -1218,23 +1219,23 @@ internal class Module1
 	/// <summary>
 	/// Rounds toward positive infinity: 2.1 gives 3, -2.1 gives -2, and 3.0 stays 3.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public extern static double ceil(double p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cjs(CDateTimeCtrl* p0, COleDateTime* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cjt(CWnd* p0, sbyte* p1, sbyte* p2, uint p3);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void cju(CDialog* p0);
 
@@ -1242,7 +1243,7 @@ internal class Module1
 	/// p1 and p2 give the icon's upper-left corner. The icon is drawn at the system icon size, not
 	/// at its own size.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int DrawIcon(HDC__* p0, int p1, int p2, HICON__* p3);
@@ -1260,12 +1261,12 @@ internal class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int GetSystemMetrics(int p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void cjv(CPaintDC* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static CPaintDC* cjw(CPaintDC* p0, CWnd* p1);
@@ -1316,27 +1317,27 @@ internal class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static HICON__* LoadIconA(HINSTANCE__* p0, sbyte* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static HINSTANCE__* AfxFindResourceHandle(sbyte* p0, sbyte* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static CRuntimeClass* cjy(CStatic* p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static void cjz(CStatic* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int cka(CStatic* p0, uint p1, uint p2, int p3, int* p4);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int ckb(CStatic* p0, sbyte* p1, uint p2, tagRECT* p3, CWnd* p4, uint p5);
@@ -1346,61 +1347,61 @@ internal class Module1
 	/// needed later instead of keeping the pointer.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void ckc(CStatic* p0, tagDRAWITEMSTRUCT* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static CRuntimeClass* ckd(CProgressCtrl* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static void cke(CProgressCtrl* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int ckf(CProgressCtrl* p0, uint p1, tagRECT* p2, CWnd* p3, uint p4);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int ckg(CProgressCtrl* p0, uint p1, uint p2, tagRECT* p3, CWnd* p4, uint p5);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static CRuntimeClass* ckh(CButton* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static void cki(CButton* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int ckj(CButton* p0, uint p1, uint p2, int p3, int* p4);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int ckk(CButton* p0, sbyte* p1, uint p2, tagRECT* p3, CWnd* p4, uint p5);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static void ckl(CButton* p0, tagDRAWITEMSTRUCT* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static void ckm(StringView* p0, int p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int ckn(CWnd* p0);
@@ -1410,16 +1411,16 @@ internal class Module1
 	/// A bare null there is ambiguous and does not compile, so cast it.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static ComStringHandle* cib(ComStringHandle* p0, sbyte* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cko(StringView* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static ComStringHandle* ckp(ComStringHandle* p0, sbyte* p1);
@@ -1435,48 +1436,50 @@ internal class Module1
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public extern static void AfxThrowMemoryException();
 
-	[DllImport("", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public extern static void AfxThrowOleException(int p0);
 
+	[DllImport("native")]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static sbyte* ckq(char* p0);
 
+	[DllImport("native")]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static char* ckr(sbyte* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cks(ComStringHandle* p0, sbyte* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int ckt(ComStringHandle* p0, sbyte* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static CRuntimeClass* cku(CCriticalSection* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static CRuntimeClass* ckv(CObject* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void* ckw(uint p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static uint ckx(CArchive* p0, void* p1, uint p2);
@@ -1487,20 +1490,20 @@ internal class Module1
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static void AfxThrowArchiveException(int p0, sbyte* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static void cky(CArchive* p0, void* p1, uint p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static uint ckz(CArchive* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void cla(CArchive* p0, uint p1);
@@ -1509,7 +1512,7 @@ internal class Module1
 	/// free ignores null. Freeing the same block twice, or a block that did not come from malloc,
 	/// corrupts the heap.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void free(void* p0);
@@ -1539,7 +1542,7 @@ internal class Module1
 	/// unwound out of the overflowing frames. A zero result means the guard page could not be
 	/// restored.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public extern static int _resetstkoflw();
@@ -1548,7 +1551,7 @@ internal class Module1
 	/// Returns null when p0 bytes cannot be allocated, so check the result before writing through
 	/// it. Release the block with free only.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static void* malloc(uint p0);
@@ -1568,7 +1571,7 @@ internal class Module1
 	/// decimal point follows the C runtime locale, which is '.' unless setlocale changed it.
 	/// </summary>
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static double atof(sbyte* p0);
 
@@ -1576,17 +1579,17 @@ internal class Module1
 	/// Same parsing as atoi. In this 32-bit process long is 32 bits wide, so the range and the
 	/// clamping are also the same.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int atol(sbyte* p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static int clb(CListCtrl* p0, int p1, uint p2, uint p3);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int clc(CWnd* p0, uint p1, uint p2, uint p3);
@@ -1633,7 +1636,7 @@ internal class Module1
 	public unsafe extern static HWND__* GetParent(HWND__* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void cld(CWnd* p0, ComStringHandle* p1);
 
@@ -1641,7 +1644,7 @@ internal class Module1
 	/// p1 is the destination size and p3 the byte count. The regions may overlap. A nonzero result
 	/// means nothing useful was copied, for example when p3 exceeds p1.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int memmove_s(void* p0, uint p1, void* p2, uint p3);
@@ -1650,22 +1653,22 @@ internal class Module1
 	/// The regions must not overlap; use memmove_s for that. When p3 exceeds p1 the destination is
 	/// cleared and a nonzero error is returned.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int memcpy_s(void* p0, uint p1, void* p2, uint p3);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static ComStringHandle* ckp(ComStringHandle* p0, ComStringHandle* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static CSingleLock* cle(CSingleLock* p0, CSyncObject* p1, int p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static CWnd* clf(CWnd* p0);
@@ -1674,17 +1677,17 @@ internal class Module1
 	/// A nonzero p4 asks for a reference cast, which throws when the cast fails. With zero, a
 	/// failed cast returns null, so the result must be checked.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void* __RTDynamicCast(void* p0, int p1, void* p2, void* p3, int p4);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static int clg(CWnd* p0, int p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int clh(CWnd* p0, CWnd* p1, int p2, int p3, int p4, int p5, uint p6);
@@ -1702,87 +1705,87 @@ internal class Module1
 	[DllImport("user32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static HWND__* SetParent(HWND__* p0, HWND__* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int clj(CListCtrl* p0, int p1, int p2, int p3, CRect* p4);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static CHeaderCtrl* clk(CListCtrl* p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static void cll(CPtrArray* p0, int p1, int p2);
 
-	[DllImport("", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void AfxThrowInvalidArgException();
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int clm(CListCtrl* p0, int p1, int p2, uint p3, sbyte* p4, int p5, uint p6, uint p7, int p8);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void cln(CPtrArray* p0, int p1, void* p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int clo(CListCtrl* p0, uint p1, int p2, sbyte* p3, uint p4, uint p5, int p6, int p7);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static uint clp(CListCtrl* p0, int p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static AFX_MSGMAP* clq();
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void clr(CPtrArray* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static CPtrArray* cls(CPtrArray* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static CRuntimeClass* clt(CListCtrl* p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static void clu(CListCtrl* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static AFX_MSGMAP* clv(CListCtrl* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int clw(CListCtrl* p0, uint p1, uint p2, int p3, int* p4);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static void clx(CListCtrl* p0, tagDRAWITEMSTRUCT* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static CRuntimeClass* cly();
@@ -1806,12 +1809,12 @@ internal class Module1
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void EnterCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void clz(CSyncObject* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static CSyncObject* cma(CSyncObject* p0, sbyte* p1);
@@ -1827,15 +1830,15 @@ internal class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static int cmb(CSingleLock* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static CPlex* cmc(CPlex** p0, uint p1, uint p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void cmd(CPlex* p0);
@@ -1871,16 +1874,16 @@ internal class Module1
 	public extern static uint GetCurrentThreadId();
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cme(ComStringHandle* p0, sbyte p1, int p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static ComStringHandle* cmf(ComStringHandle* p0, ComStringHandle* p1, int p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static ComStringHandle* cmg(ComStringHandle* p0, ComStringHandle* p1, int p2);
@@ -1891,16 +1894,16 @@ internal class Module1
 	/// every call.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void cmh(StringView* p0, sbyte* p1, int p2, sbyte* p3, int p4);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static ComStringHandle* cib(ComStringHandle* p0, IAtlStringMgr* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static IAtlStringMgr* cmi(ComStringHandle* p0);
@@ -1921,7 +1924,7 @@ internal class Module1
 	[MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	public unsafe extern static void _com_issue_errorex(int p0, IUnknown* p1, _GUID* p2);
 
-	[DllImport("", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static AFX_MSGMAP* cmj();
@@ -1940,7 +1943,7 @@ internal class Module1
 	/// negative time it returns EINVAL, and the tm fields are set to -1. tm_year counts from 1900
 	/// and tm_mon from 0, so January is 0.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int _localtime64_s(tm* p0, long* p1);
@@ -1967,19 +1970,19 @@ internal class Module1
 	/// Returns seconds since 1970 UTC as a 64-bit value, and also stores it through p0 unless p0 is
 	/// null. -1 means failure.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static long _time64(long* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static CRuntimeClass* cmk();
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static int cml(sbyte* p0);
 
 	/// <summary>
@@ -2001,37 +2004,37 @@ internal class Module1
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static char* SysAllocString(char* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static sbyte cmm(StringView* p0, int p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static int cmn(ComStringHandle* p0, sbyte p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int cmo(ComStringHandle* p0, sbyte p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static ComStringHandle* cmp(ComStringHandle* p0, ComStringHandle* p1, int p2, int p3);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	public unsafe extern static char* cmq(ComStringHandle* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void cmr(CFile* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static CFile* cms(CFile* p0);
@@ -2041,7 +2044,7 @@ internal class Module1
 	/// returns 10, and a write that stopped after 38 bytes returns 9. Anything below p2 means an
 	/// error.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static uint fwrite(void* p0, uint p1, uint p2, _iobuf* p3);
@@ -2051,12 +2054,12 @@ internal class Module1
 	/// null. A mode without b opens text mode, where each \n is written as \r\n and binary data
 	/// changes size.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int fopen_s(_iobuf** p0, sbyte* p1, sbyte* p2);
 
-	[DllImport("", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static int cmt(sbyte* p0, CFileStatus* p1);
@@ -2067,7 +2070,7 @@ internal class Module1
 	/// creating each level in turn and treating EEXIST as success.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+	[DllImport("native", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int _mkdir(sbyte* p0);
 
