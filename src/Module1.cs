@@ -54,10 +54,10 @@ internal partial class Module1
 	/// through its entries.
 	/// </summary>
 	[FixedAddressValueType]
-	internal unsafe static delegate*<void>* __onexitbegin_app_domain;
+	internal unsafe static void** __onexitbegin_app_domain;
 
 	[FixedAddressValueType]
-	internal unsafe static delegate*<void>* __onexitend_app_domain;
+	internal unsafe static void** __onexitend_app_domain;
 
 	/// <summary>
 	/// This is an untyped native pointer. The collector does not track or free what it points to,

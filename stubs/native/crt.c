@@ -1,5 +1,6 @@
-/* Stand-in for the C runtime, OLE strings, COM errors and MFC's exceptions (see native.h). */
+/* Stand-in for the C runtime, kernel32, OLE strings, COM errors and MFC's exceptions (see native.h). */
 #include "native.h"
+#include <pthread.h>
 
 typedef void (*raise_fn)(const char* kind, int code);
 static raise_fn raise_callback;
@@ -74,3 +75,29 @@ char* STDCALL ckq(BSTR text) {
     narrow[length] = 0;
     return narrow;
 }
+
+int memcpy_s(void* target, unsigned targetSize, const void* source, unsigned count) {
+    if (count == 0) return 0;
+    if (!target) return 22;
+    if (!source || targetSize < count) {
+        memset(target, 0, targetSize);
+        return source ? 34 : 22;
+    }
+    memcpy(target, source, count);
+    return 0;
+}
+
+/* A critical section is a recursive mutex in the section's 24 bytes. */
+_Static_assert(sizeof(pthread_mutex_t) <= 24, "a critical section holds 24 bytes");
+
+void STDCALL InitializeCriticalSection(pthread_mutex_t* section) {
+    pthread_mutexattr_t attributes;
+    pthread_mutexattr_init(&attributes);
+    pthread_mutexattr_settype(&attributes, PTHREAD_MUTEX_RECURSIVE);
+    pthread_mutex_init(section, &attributes);
+    pthread_mutexattr_destroy(&attributes);
+}
+
+void STDCALL DeleteCriticalSection(pthread_mutex_t* section) { pthread_mutex_destroy(section); }
+void STDCALL EnterCriticalSection(pthread_mutex_t* section) { pthread_mutex_lock(section); }
+void STDCALL LeaveCriticalSection(pthread_mutex_t* section) { pthread_mutex_unlock(section); }
