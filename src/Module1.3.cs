@@ -208,8 +208,8 @@ internal partial class Module1 {
         // 0x2000 is state image 1 to 2 and adds one to the count. The reverse transition subtracts
         // one. Other transitions leave the count unchanged.
         if (*(int*)((nint)pNMHDR + 28) == 8) {
-            uint oldState = (uint)(*(int*)((nint)pNMHDR + 24));
-            int newState = *(int*)((nint)pNMHDR + 20);
+            uint oldState = (uint)(*(int*)((nint)pNMHDR + 24)) & 0xf000;
+            int newState = *(int*)((nint)pNMHDR + 20) & 0xf000;
             if (oldState == 0x1000 && newState == 0x2000) {
                 *(int*)((nint)p + 0xc0) = *(int*)((nint)p + 0xc0) + 1;
             }

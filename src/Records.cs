@@ -151,7 +151,7 @@ internal partial class Module1 {
     [DllImport("native", EntryPoint = "_Xlen", CallingConvention = CallingConvention.Cdecl)]
     internal extern static void ThrowLengthError();
 
-    private static unsafe void ClearBlock(void* p, int size) {
+    internal static unsafe void ClearBlock(void* p, int size) {
         for (int offset = 0; offset < size; offset += 4) {
             *(int*)((nint)p + offset) = 0;
         }

@@ -12,7 +12,7 @@ public unsafe class HostTests {
     private delegate uint ReleaseMethod(IntPtr self);
 
     public HostTests() {
-        Module1.RegisterErrorCallback();
+        Module1.RegisterNativeCallbacks();
     }
 
     private static int* CreateInstance(Guid clsid) {

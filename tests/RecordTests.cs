@@ -8,7 +8,7 @@ public unsafe class RecordTests {
     private static extern int SysStringCount();
 
     public RecordTests() {
-        Module1.RegisterErrorCallback();
+        Module1.RegisterNativeCallbacks();
     }
 
     internal static int Holder(string text) {
