@@ -171,18 +171,19 @@ internal partial class Module1 {
 
     /// <summary>
     /// The About box: its CDialog base, its window from the template (which shows it), its
-    /// initialisation and exchange, and its closing.
+    /// initialisation and exchange, and its closing. Returns whether it was shown.
     /// </summary>
-    internal static unsafe void ShowAbout(CEstimateToolDlg* parent) {
+    internal static unsafe bool ShowAbout(CEstimateToolDlg* parent) {
         CAboutDlg* about = (CAboutDlg*)NewBlock(AboutDialogSize);
         chz((CDialog*)about, AboutDialogId, (CWnd*)parent);
-        akd((CDialog*)about, (sbyte*)AboutDialogId, (CWnd*)parent);
+        bool shown = akd((CDialog*)about, (sbyte*)AboutDialogId, (CWnd*)parent) != 0;
         int* exchange = stackalloc int[4];
         exchange[1] = (int)about;
         InitAboutDialog(about);
         ExchangeAboutData(about, (CDataExchange*)exchange);
         cfy((CWnd*)about);
         delete(about);
+        return shown;
     }
 
     /// <summary>
@@ -237,8 +238,7 @@ internal partial class Module1 {
             ListViewClick(listWindow, -1, row);
             return true;
         case "about":
-            ShowAbout(p);
-            return true;
+            return ShowAbout(p);
         }
         Console.WriteLine("unknown command: " + command);
         return false;
