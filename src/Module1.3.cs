@@ -166,7 +166,7 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Only selected items are removed (LVM_GETNEXTITEM with LVNI_SELECTED, starting from -1). aqb
+    /// Only selected items are removed (LVM_GETNEXTITEM with LVNI_SELECTED, starting from -1). RemoveItemData
     /// runs on each index before the item is deleted. The search restarts from -1 after every
     /// delete because indexes shift. The loop ends when no selected item is left.
     /// </summary>
@@ -497,7 +497,7 @@ internal partial class Module1 {
                 QB_EstimateLineitem* last = *(QB_EstimateLineitem**)((nint)p + 16);
                 int oldCount = (int)((nint)last - (nint)first) / 224;
                 // When shrinking or keeping the same size, items are copied over existing ones and
-                // the leftover tail is destroyed with aoo.
+                // the leftover tail is destroyed with DestroyLineItem.
                 if ((uint)newCount <= (uint)oldCount) {
                     QB_EstimateLineitem* newLast = CopyLineItemRange(sourceFirst, sourceLast, first);
                     QB_EstimateLineitem* oldLast = *(QB_EstimateLineitem**)((nint)p + 16);

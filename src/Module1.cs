@@ -932,7 +932,7 @@ internal partial class Module1
 	/// Throws _com_error for HRESULT p0. It never returns, so code after it runs only if the
 	/// exception is caught further up.
 	/// </summary>
-	[DllImport("native")]
+	[DllImport("native", CallingConvention = CallingConvention.StdCall)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	public extern static void _com_issue_error(int p0);
@@ -1444,12 +1444,12 @@ internal partial class Module1
 	[MethodImplAttribute(MethodImplOptions.Unmanaged)]
 	public extern static void AfxThrowOleException(int p0);
 
-	[DllImport("native")]
+	[DllImport("native", CallingConvention = CallingConvention.StdCall)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static sbyte* ckq(char* p0);
 
-	[DllImport("native")]
+	[DllImport("native", CallingConvention = CallingConvention.StdCall)]
 	[MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe extern static char* ckr(sbyte* p0);

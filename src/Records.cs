@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// The record layouts that the copies below work on, where the first commit does not fix them:
+/// The record layouts that the copies below work on, in their plainest working form:
 /// TransList (104 bytes, a transaction as the host lists it): TxnID at 0, TxnType at 4, TxnDate at
 /// 8, RefNumber at 12 (holders), EntityRef at 16 and AccountRef at 32 (QB_ListRef), Amount at 48
 /// (double), Memo at 56, TimeCreated at 60, TimeModified at 64, EditSequence at 68 (holders),

@@ -40,7 +40,8 @@ internal partial class Module1 {
     private static RaiseCallback raiseCallback;
 
     /// <summary>
-    /// The sizes the program's objects take: the main dialog's last control ends at 2520.
+    /// Room for the program's objects: the main dialog's last control ends at 2520, and the
+    /// application and the About box hold no more than the stand-in's CWinApp and CDialog.
     /// </summary>
     private const int ApplicationSize = 256, EstimateDialogSize = 2520, AboutDialogSize = 128;
 
