@@ -12,12 +12,6 @@ static struct window* windows;
 
 static char* copy_text(const char* text) { return strdup(text ? text : ""); }
 
-int STDCALL IsWindow(struct window* window) {
-    for (struct window* w = windows; w; w = w->next)
-        if (w == window) return 1;
-    return 0;
-}
-
 struct window* window_create(const char* class_name, const char* text, unsigned style, struct window* parent, int id) {
     struct window* window = calloc(1, sizeof *window);
     snprintf(window->class_name, sizeof window->class_name, "%s", class_name);
@@ -120,20 +114,13 @@ static LRESULT list_view(struct window* list, unsigned message, unsigned wparam,
     case 0x1025: return 0xffffff;             /* LVM_GETTEXTBKCOLOR */
     case 0x1004: return list->count;          /* LVM_GETITEMCOUNT */
     case 0x101f: return (LRESULT)list->header;
-    case 0x1005:                              /* LVM_GETITEMA */
+    case 0x1005:                              /* LVM_GETITEMA, of the item data */
         if (lv->item < 0 || lv->item >= list->count) return 0;
-        if (lv->mask & 1) copy_out(list->items[lv->item].texts[lv->sub_item], lv->text, lv->text_max);
-        if (lv->mask & 4) lv->lparam = list->items[lv->item].lparam;
-        if (lv->mask & 8) lv->state = list->items[lv->item].state & lv->state_mask;
+        lv->lparam = list->items[lv->item].lparam;
         return 1;
-    case 0x1006:                              /* LVM_SETITEMA */
-        if (lv->item < 0 || lv->item >= list->count || lv->sub_item < 0 || lv->sub_item >= MAX_COLUMNS) return 0;
-        if (lv->mask & 1) {
-            free(list->items[lv->item].texts[lv->sub_item]);
-            list->items[lv->item].texts[lv->sub_item] = copy_text(lv->text);
-        }
-        if (lv->mask & 4) list->items[lv->item].lparam = lv->lparam;
-        if (lv->mask & 8) set_state(list, lv->item, lv->state, lv->state_mask);
+    case 0x1006:                              /* LVM_SETITEMA, of the item data */
+        if (lv->item < 0 || lv->item >= list->count) return 0;
+        list->items[lv->item].lparam = lv->lparam;
         return 1;
     case 0x1007: {                            /* LVM_INSERTITEMA */
         if (list->count == list->capacity) {
@@ -145,10 +132,8 @@ static LRESULT list_view(struct window* list, unsigned message, unsigned wparam,
         list->count++;
         struct item* item = &list->items[index];
         memset(item, 0, sizeof *item);
-        item->texts[0] = copy_text(lv->mask & 1 ? lv->text : NULL);
-        if (lv->mask & 4) item->lparam = lv->lparam;
-        if (lv->mask & 8) item->state = lv->state & lv->state_mask;
-        if ((list->ext_style & LVS_EX_CHECKBOXES) && !(item->state & LVIS_STATEIMAGEMASK)) item->state |= 0x1000;
+        item->texts[0] = copy_text(lv->text);
+        if (list->ext_style & LVS_EX_CHECKBOXES) item->state = 0x1000;
         return index;
     }
     case 0x1008: {                            /* LVM_DELETEITEM */
@@ -180,10 +165,6 @@ static LRESULT list_view(struct window* list, unsigned message, unsigned wparam,
         return index;
     }
     case 0x102b:                              /* LVM_SETITEMSTATE */
-        if (index == -1) {
-            for (int i = 0; i < list->count; i++) set_state(list, i, lv->state, lv->state_mask);
-            return 1;
-        }
         if (index < 0 || index >= list->count) return 0;
         set_state(list, index, lv->state, lv->state_mask);
         return 1;
@@ -247,7 +228,6 @@ LRESULT window_procedure(struct window* window, unsigned message, unsigned wpara
             if (window->position > window->high)
                 window->position = window->low + (window->position - window->low) % (window->high - window->low);
             return old;
-        case 0x408: return window->position;                       /* PBM_GETPOS */
         }
     }
     return 0;
@@ -271,5 +251,3 @@ struct window* STDCALL SetParent(struct window* window, struct window* parent) {
     window->parent = parent;
     return old;
 }
-
-struct window* STDCALL GetParent(struct window* window) { return window->parent; }
