@@ -69,7 +69,13 @@ internal partial class Module1 {
     }
 
     internal static unsafe int Main(string[] args) {
+        if (args.Length != 1) {
+            Console.Error.WriteLine("usage: Program <the host's estimates file>");
+            return 2;
+        }
         RegisterNativeCallbacks();
+        // The module's static initialiser, which the CRT start runs before anything else.
+        RegisterExitHandler2();
         CEstimateToolApp* app = (CEstimateToolApp*)NewBlock(ApplicationSize);
         cjg((CWinApp*)app, null);
         InitializeApplication(app);
