@@ -443,7 +443,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe int GetProgressPosition(CProgressCtrl* p) {
-        return SendMessageA((HWND__*)*(int*)((nint)p + 32), 1029u, 0u, 0);
+        return SendMessageA((HWND__*)*(int*)((nint)p + 32), 1032u, 0u, 0);
     }
 
     internal static unsafe int GetListItemCount(CListCtrl* p) {

@@ -110,7 +110,7 @@ public unsafe class DialogTests {
     }
 
     [Fact]
-    public void ProgressMessagesSetStepAndWrap() {
+    public void ProgressMessagesSetStepAndReadPosition() {
         var progress = (CProgressCtrl*)RecordTests.Block(84);
         fixed (byte* name = new byte[] { 0x6d, 0x73, 0x63, 0x74, 0x6c, 0x73, 0x5f, 0x70, 0x72, 0x6f, 0x67, 0x72, 0x65, 0x73, 0x73, 0x33, 0x32, 0 }) {
             Module1.cfx((CWnd*)progress, 0u, (sbyte*)name, null, 0u, 0, 0, 0, 0, null, null, null);
@@ -118,10 +118,10 @@ public unsafe class DialogTests {
         Assert.Equal(0, Module1.SetProgressPosition(progress, 50));
         Assert.Equal(10, Module1.StepProgress(progress, 30));
         Assert.Equal(50, Module1.GetProgressPosition(progress));
-        Assert.Equal(80, Module1.GetProgressPosition(progress));
-        Assert.Equal(10, Module1.SetProgressPosition(progress, 150));
+        Assert.Equal(50, Module1.GetProgressPosition(progress));
+        Assert.Equal(50, Module1.SetProgressPosition(progress, 150));
         Assert.Equal(100, Module1.GetProgressPosition(progress));
-        Assert.Equal(30, Module1.SetProgressPosition(progress, 0));
+        Assert.Equal(100, Module1.SetProgressPosition(progress, 0));
     }
 
     [Fact]

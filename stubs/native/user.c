@@ -223,10 +223,7 @@ LRESULT window_procedure(struct window* window, unsigned message, unsigned wpara
             old = window->step;
             window->step = wparam;
             return old;
-        case 0x405:                                                /* PBM_STEPIT: wraps past the top */
-            window->position += window->step;
-            if (window->position > window->high)
-                window->position = window->low + (window->position - window->low) % (window->high - window->low);
+        case 0x408:                                                /* PBM_GETPOS */
             return old;
         }
     }
