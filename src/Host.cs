@@ -21,7 +21,7 @@ internal partial class Module1 {
     /// Creates the class's object and asks it for the interface that the pointer holds; on failure
     /// the pointer is left empty.
     /// </summary>
-    internal static unsafe int bul(SessionManagerPtr* p, _GUID* clsid, IUnknown* pOuter, uint dwClsContext) {
+    internal static unsafe int CreateSessionManager(SessionManagerPtr* p, _GUID* clsid, IUnknown* pOuter, uint dwClsContext) {
         Guid iid = IID_IQBSessionManager;
         return CoCreateInstance(clsid, pOuter, dwClsContext, (_GUID*)&iid, (void**)p);
     }
@@ -30,7 +30,7 @@ internal partial class Module1 {
     /// CArray's SetSize over the array's data at 4, size at 8, capacity at 12 and growth at 16:
     /// new elements are zero, and growing past the capacity moves the elements to a larger block.
     /// </summary>
-    internal static unsafe void arj(CellInfoArray* p, int nNewSize, int nGrowBy) {
+    internal static unsafe void SetCellArraySize(CellInfoArray* p, int nNewSize, int nGrowBy) {
         int** data = (int**)((nint)p + 4);
         int* size = (int*)((nint)p + 8);
         int* capacity = (int*)((nint)p + 12);
@@ -63,7 +63,7 @@ internal partial class Module1 {
     /// CMap's RemoveAll: frees the hash table at 4 and the node blocks at 20, and empties the
     /// count at 12 and the free list at 16.
     /// </summary>
-    internal static unsafe void ash(HandleAssociationMap* p) {
+    internal static unsafe void RemoveAllAssociations(HandleAssociationMap* p) {
         delete(*(void**)((nint)p + 4));
         *(int*)((nint)p + 4) = 0;
         *(int*)((nint)p + 12) = 0;
@@ -115,7 +115,7 @@ internal partial class Module1 {
     /// The exit handler that RegisterExitHandler2 registers: releases the native context block and
     /// clears its count.
     /// </summary>
-    internal static unsafe void aru() {
+    internal static unsafe void ReleaseContext() {
         delete(ContextPointer);
         ContextPointer = null;
         ContextCount = 0;

@@ -113,7 +113,7 @@ internal partial class Module1 {
     /// (1); a click on any other cell is not (0).
     /// </summary>
     internal static unsafe int ProcessItemNotification(CListCtrlEx* p, int nItem, int nSubItem) {
-        CListCtrlEx.CellInfo* cell = aql(p, nItem, nSubItem);
+        CListCtrlEx.CellInfo* cell = GetCellInfo(p, nItem, nSubItem);
         if (cell == null) {
             return 0;
         }
@@ -121,19 +121,19 @@ internal partial class Module1 {
         return 1;
     }
 
-    internal static unsafe int aqn(CListCtrlEx* p) {
+    internal static unsafe int GetColumnCount(CListCtrlEx* p) {
         CWnd* header = (CWnd*)clk((CListCtrl*)p);
         return SendMessageA(*(HWND__**)((nint)header + 32), 0x1200, 0, 0);
     }
 
-    internal static unsafe CListCtrlEx.ColumnInfo* aqe(CListCtrlEx* p, int nColumn) {
+    internal static unsafe CListCtrlEx.ColumnInfo* GetColumnInfo(CListCtrlEx* p, int nColumn) {
         if (nColumn < 0 || nColumn >= *(int*)((nint)p + 144)) {
             return null;
         }
         return (CListCtrlEx.ColumnInfo*)(*(int**)((nint)p + 140))[nColumn];
     }
 
-    internal static unsafe CListCtrlEx.CellInfo* aql(CListCtrlEx* p, int nRow, int nColumn) {
+    internal static unsafe CListCtrlEx.CellInfo* GetCellInfo(CListCtrlEx* p, int nRow, int nColumn) {
         CListCtrlEx.ItemData* record = (CListCtrlEx.ItemData*)clp((CListCtrl*)p, nRow);
         if (record == null || nColumn < 0 || nColumn >= *(int*)((nint)record + 0x1c)) {
             return null;
@@ -144,7 +144,7 @@ internal partial class Module1 {
     /// <summary>
     /// The row that message 0x40a carries becomes the selected and focused one.
     /// </summary>
-    internal static unsafe void aqm(CListCtrlEx* p, int nRow) {
+    internal static unsafe void SelectRow(CListCtrlEx* p, int nRow) {
         int* item = stackalloc int[13];
         item[3] = 3;
         item[4] = 3;

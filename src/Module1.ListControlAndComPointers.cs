@@ -28,7 +28,7 @@ internal partial class Module1 {
         // background set still hides the row's text colour, because the lookup stops at the first
         // level that sets anything.
         bool resolved = false;
-        CListCtrlEx.CellInfo* cell = aql(p, row, subItem);
+        CListCtrlEx.CellInfo* cell = GetCellInfo(p, row, subItem);
         if (cell != null) {
             backColor = (uint)(*(int*)((nint)cell + 0x10));
             textColor = (uint)(*(int*)((nint)cell + 0x14));
@@ -45,7 +45,7 @@ internal partial class Module1 {
         // The column is the last level, so its values are used even when both are unset. That
         // leaves backColor and textColor at 0xffffffff, and the control defaults below then apply.
         if (!resolved) {
-            CListCtrlEx.ColumnInfo* column = aqe(p, subItem);
+            CListCtrlEx.ColumnInfo* column = GetColumnInfo(p, subItem);
             if (column != null) {
                 backColor = (uint)(*(int*)((nint)column + 0x14));
                 textColor = (uint)(*(int*)((nint)column + 0x18));
@@ -85,12 +85,12 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Message 0x40a carries a row index in wParam and goes to aqm before the base window
+    /// Message 0x40a carries a row index in wParam and goes to SelectRow before the base window
     /// procedure. Every message, including 0x40a, still reaches chn.
     /// </summary>
     internal static unsafe int WindowProcOverride(CListCtrlEx* p, uint message, uint wParam, int lParam) {
         if (message == 0x40a) {
-            aqm(p, (int)wParam);
+            SelectRow(p, (int)wParam);
         }
         return chn((CWnd*)p, message, wParam, lParam);
     }
@@ -117,8 +117,8 @@ internal partial class Module1 {
     /// missing column from a zero flag.
     /// </summary>
     internal static unsafe int GetColumnFlags(CListCtrlEx* p, int nColumn) {
-        if (nColumn >= 0 && nColumn < aqn(p)) {
-            CListCtrlEx.ColumnInfo* column = aqe(p, nColumn);
+        if (nColumn >= 0 && nColumn < GetColumnCount(p)) {
+            CListCtrlEx.ColumnInfo* column = GetColumnInfo(p, nColumn);
             if (column != null) {
                 return *(int*)((nint)column + 0xc);
             }
@@ -151,8 +151,8 @@ internal partial class Module1 {
     internal static unsafe int GetCellState(CListCtrlEx* p, int nRow, int nColumn) {
         if (nRow >= 0) {
             HWND__* hwnd = *(HWND__**)((nint)p + 0x20);
-            if (nRow < SendMessageA(hwnd, 0x1004, 0, 0) && nColumn >= 0 && nColumn < aqn(p)) {
-                CListCtrlEx.CellInfo* cell = aql(p, nRow, nColumn);
+            if (nRow < SendMessageA(hwnd, 0x1004, 0, 0) && nColumn >= 0 && nColumn < GetColumnCount(p)) {
+                CListCtrlEx.CellInfo* cell = GetCellInfo(p, nRow, nColumn);
                 if (cell != null) {
                     return *(int*)((nint)cell + 0xc);
                 }
@@ -222,7 +222,7 @@ internal partial class Module1 {
 
     /// <summary>
     /// Bit 1 of the archive flags means loading. When storing, the count goes out first. When
-    /// loading, the count is read and the array is resized (arj) before the elements are read into
+    /// loading, the count is read and the array is resized (SetCellArraySize) before the elements are read into
     /// it. This order must match on both sides.
     /// </summary>
     internal static unsafe void SerializeWithCount(CellInfoArray* p, CArchive* ar) {
@@ -231,7 +231,7 @@ internal partial class Module1 {
         }
         else {
             uint count = ckz(ar);
-            arj(p, (int)count, -1);
+            SetCellArraySize(p, (int)count, -1);
         }
         SerializeCellPointers(ar, *(CListCtrlEx.CellInfo***)((nint)p + 4), *(int*)((nint)p + 8));
     }
@@ -341,13 +341,13 @@ internal partial class Module1 {
     }
 
     internal static unsafe void RegisterExitHandler2() {
-        _atexit_m(&aru);
+        _atexit_m(&ReleaseContext);
     }
 
     /// <summary>
     /// The bucket comes from the key shifted right by 4, modulo the table size at offset 8. Both
     /// the stored hash and the key must match. A removed node is pushed onto the free list at
-    /// offset 16 rather than freed. When the count at offset 12 reaches zero, ash runs. Returns 1
+    /// offset 16 rather than freed. When the count at offset 12 reaches zero, RemoveAllAssociations runs. Returns 1
     /// when a node was removed, and 0 when the key is absent or there is no table.
     /// </summary>
     internal static unsafe int RemoveAssociation(HandleAssociationMap* p, HWND__** key) {
@@ -370,7 +370,7 @@ internal partial class Module1 {
                 *(HandleAssociationMap.CAssoc**)((nint)p + 16) = assoc;
                 *(int*)((nint)p + 12) = *(int*)((nint)p + 12) + -1;
                 if (*(int*)((nint)p + 12) == 0) {
-                    ash(p);
+                    RemoveAllAssociations(p);
                 }
                 return 1;
             }
@@ -474,7 +474,7 @@ internal partial class Module1 {
     /// part handles its own storage.
     /// </summary>
     internal static unsafe QB_Estimate* AssignEstimate(QB_Estimate* p, QB_Estimate* source) {
-        ava((QB_EstimateHeader*)p, (QB_EstimateHeader*)source);
+        AssignEstimateHeader((QB_EstimateHeader*)p, (QB_EstimateHeader*)source);
         AssignTxnVector((std.EstimateAuxVector*)((nint)p + 392), (std.EstimateAuxVector*)((nint)source + 392));
         AssignLineItems((std.LineItemVector*)((nint)p + 416), (std.LineItemVector*)((nint)source + 416));
         return p;
@@ -516,12 +516,12 @@ internal partial class Module1 {
                         capacity = (int)((nint)(*(QB_EstimateLineitem**)((nint)p + 20)) - (nint)first) / 224;
                     }
                     // When growing within capacity, the first oldCount items are assigned over
-                    // existing ones and the rest are constructed in place by byo.
+                    // existing ones and the rest are constructed in place by ConstructLineItemRange.
                     if ((uint)newCount <= (uint)capacity) {
                         QB_EstimateLineitem* middle = (QB_EstimateLineitem*)((nint)sourceFirst + oldCount * 224);
                         CopyLineItemRange(sourceFirst, middle, first);
                         *(QB_EstimateLineitem**)((nint)p + 16) =
-                            byo(p, middle, sourceLast, *(QB_EstimateLineitem**)((nint)p + 16));
+                            ConstructLineItemRange(p, middle, sourceLast, *(QB_EstimateLineitem**)((nint)p + 16));
                     }
                     else {
                         // When growing past capacity, every old item is destroyed and the buffer
@@ -535,7 +535,7 @@ internal partial class Module1 {
                         }
                         if (AllocateLineItems(p, (uint)newCount)) {
                             *(QB_EstimateLineitem**)((nint)p + 16) =
-                                byo(p, sourceFirst, sourceLast, *(QB_EstimateLineitem**)((nint)p + 12));
+                                ConstructLineItemRange(p, sourceFirst, sourceLast, *(QB_EstimateLineitem**)((nint)p + 12));
                         }
                     }
                 }
@@ -550,7 +550,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe SessionManagerPtr* CreateComInstance(SessionManagerPtr* p, _GUID* clsid, IUnknown* pOuter, uint dwClsContext) {
         *(int*)p = 0;
-        int hr = bul(p, clsid, pOuter, dwClsContext);
+        int hr = CreateSessionManager(p, clsid, pOuter, dwClsContext);
         if (hr < 0 && hr != -2147467262) {
             _com_issue_error(hr);
         }

@@ -161,7 +161,7 @@ internal partial class Module1 {
     /// Copy-constructs [_First, _Last) into raw storage at _Dest: each slot is cleared, so the
     /// assignment that follows has no old holders to release. Returns the new end.
     /// </summary>
-    internal static unsafe QB_EstimateLineitem* byo(std.LineItemVector* p, QB_EstimateLineitem* _First, QB_EstimateLineitem* _Last, QB_EstimateLineitem* _Dest) {
+    internal static unsafe QB_EstimateLineitem* ConstructLineItemRange(std.LineItemVector* p, QB_EstimateLineitem* _First, QB_EstimateLineitem* _Last, QB_EstimateLineitem* _Dest) {
         for (QB_EstimateLineitem* item = _First; item != _Last; item = (QB_EstimateLineitem*)((nint)item + 224)) {
             ClearBlock(_Dest, 224);
             AssignLineItem(_Dest, item);
@@ -182,7 +182,7 @@ internal partial class Module1 {
         return _Dest;
     }
 
-    internal static unsafe QB_EstimateHeader* ava(QB_EstimateHeader* p, QB_EstimateHeader* s) {
+    internal static unsafe QB_EstimateHeader* AssignEstimateHeader(QB_EstimateHeader* p, QB_EstimateHeader* s) {
         AssignHolders(p, s, 98);
         return p;
     }

@@ -204,7 +204,7 @@ internal partial class Module1 {
         string[] words = command.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
         string name = words.Length > 0 ? words[0] : "";
         bool takesRow = name == "tick" || name == "untick" || name == "select" || name == "sort";
-        int limit = name == "sort" ? aqn(list) : GetListItemCount((CListCtrl*)list);
+        int limit = name == "sort" ? GetColumnCount(list) : GetListItemCount((CListCtrl*)list);
         if (words.Length != (takesRow ? 2 : 1)) {
             Console.WriteLine("unknown command: " + command);
             return false;
@@ -256,7 +256,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void PrintList(CEstimateToolDlg* p) {
         CListCtrlEx* list = (CListCtrlEx*)((nint)p + 1176);
-        int columns = aqn(list);
+        int columns = GetColumnCount(list);
         for (int row = 0; row < GetListItemCount((CListCtrl*)list); row++) {
             var texts = new string[columns];
             for (int column = 0; column < columns; column++) {

@@ -40,7 +40,7 @@ public unsafe class ListCtrlTests {
     /// <summary>Gives the row's record a CellInfo in the column, with that state and colours.</summary>
     private static byte* Cell(CListCtrlEx* list, int row, int column, int state, int back, int text) {
         byte* record = Record(list, row);
-        Module1.arj((CellInfoArray*)(record + 0x14), column + 1, -1);
+        Module1.SetCellArraySize((CellInfoArray*)(record + 0x14), column + 1, -1);
         byte* cell = Module1.NewBlock(24);
         *(int*)(cell + 0xc) = state;
         *(int*)(cell + 0x10) = back;
