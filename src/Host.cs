@@ -112,7 +112,7 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// The exit handler that RegisterExitHandler2 registers: releases the native context block and
+    /// The exit handler that RegisterExitHandler registers: releases the native context block and
     /// clears its count.
     /// </summary>
     internal static unsafe void ReleaseContext() {

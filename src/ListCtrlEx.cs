@@ -38,7 +38,7 @@ internal partial class Module1 {
 
     internal static unsafe void BindListCtrlEx() {
         var windowProc = new ListWindowProcedure(WindowProcOverride);
-        var onItemChanged = new ListNotifyHandler(OnFocusChangeNotify);
+        var onItemChanged = new ListNotifyHandler(OnItemChangedNotify);
         var onDeleteItem = new ListNotifyHandler(OnDeleteItemNotify);
         var onColumnClick = new ListNotifyHandler(OnColumnClick);
         var onClick = new ListNotifyHandlerEx(HandleNotifyResult);

@@ -191,14 +191,13 @@ internal partial class Module1 {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool EqualsRange(std.CheckedIterator* p, std.CheckedIterator* _Right) {
+    internal static unsafe bool NotEqualsRange(std.CheckedIterator* p, std.CheckedIterator* _Right) {
         int container = *(int*)p;
         // Both iterators must belong to the same non-null container, otherwise an
         // invalid-parameter report is raised.
         if (container == 0 || container != *(int*)_Right) {
             _invalid_parameter_noinfo();
         }
-        // The result is true when the positions differ, despite the method's name.
         return *(int*)((nint)p + 4) != *(int*)((nint)_Right + 4);
     }
 

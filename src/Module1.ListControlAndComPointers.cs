@@ -3,7 +3,7 @@ internal partial class Module1 {
     /// Custom-draw handler for the list. Colour lookup runs cell first, then row, then column, then
     /// the control's defaults. 0xffffffff means "no colour set" at every level.
     /// </summary>
-    internal static unsafe int OnGetListDispInfo(CListCtrlEx* p, tagNMHDR* pNMHDR, int* pResult) {
+    internal static unsafe int OnCustomDraw(CListCtrlEx* p, tagNMHDR* pNMHDR, int* pResult) {
         int row = *(int*)((nint)pNMHDR + 36);
         int subItem = *(int*)((nint)pNMHDR + 56);
         *pResult = 0;
@@ -97,7 +97,7 @@ internal partial class Module1 {
 
     /// <summary>
     /// The default colour cache (offsets 200 and 0xcc) must be filled before custom draw runs.
-    /// OnGetListDispInfo falls back to these values.
+    /// OnCustomDraw falls back to these values.
     /// </summary>
     internal static unsafe void InitializeListControl(CListCtrlEx* p) {
         // The window handle is re-read before each send rather than cached.
@@ -170,7 +170,7 @@ internal partial class Module1 {
     /// runs on each index before the item is deleted. The search restarts from -1 after every
     /// delete because indexes shift. The loop ends when no selected item is left.
     /// </summary>
-    internal static unsafe void DeleteAllItems(CListCtrlEx* p) {
+    internal static unsafe void DeleteSelectedItems(CListCtrlEx* p) {
         HWND__* hwnd = *(HWND__**)((nint)p + 0x20);
         int index = SendMessageA(hwnd, 0x100c, 0xffffffff, 2);
         if (-1 < index) {
@@ -203,7 +203,7 @@ internal partial class Module1 {
         *pResult = 0;
     }
 
-    internal static unsafe void OnFocusChangeNotify(CListCtrlEx* p, tagNMHDR* pNMHDR, int* pResult) {
+    internal static unsafe void OnItemChangedNotify(CListCtrlEx* p, tagNMHDR* pNMHDR, int* pResult) {
         // Only notifications whose mask includes LVIF_STATE (8) are counted. State 0x1000 to
         // 0x2000 is state image 1 to 2 and adds one to the count. The reverse transition subtracts
         // one. Other transitions leave the count unchanged.
@@ -340,7 +340,7 @@ internal partial class Module1 {
         return cli(SetParent(*(HWND__**)((nint)p + 0x20), newParent));
     }
 
-    internal static unsafe void RegisterExitHandler2() {
+    internal static unsafe void RegisterExitHandler() {
         _atexit_m(&ReleaseContext);
     }
 
@@ -585,7 +585,7 @@ internal partial class Module1 {
     /// The cursor is zeroed before the range check so it is never left half set. It then takes the
     /// owner from offset 0 and begins at the first element.
     /// </summary>
-    internal static unsafe std.SubtotalCursor* CopySubtotalRangeForward(std.SubtotalItemAllocator* p, std.SubtotalCursor* cursor) {
+    internal static unsafe std.SubtotalCursor* BeginSubtotalIterator(std.SubtotalItemAllocator* p, std.SubtotalCursor* cursor) {
         QB_SubtotalItem* first = *(QB_SubtotalItem**)((nint)p + 12);
         *(int*)cursor = 0;
         if (first > *(QB_SubtotalItem**)((nint)p + 16)) {
@@ -597,9 +597,9 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Same as the forward copy, but the cursor starts at the end pointer.
+    /// Same as BeginSubtotalIterator, but the cursor starts at the end pointer.
     /// </summary>
-    internal static unsafe std.SubtotalCursor* CopySubtotalRangeBackward(std.SubtotalItemAllocator* p, std.SubtotalCursor* cursor) {
+    internal static unsafe std.SubtotalCursor* EndSubtotalIterator(std.SubtotalItemAllocator* p, std.SubtotalCursor* cursor) {
         QB_SubtotalItem* last = *(QB_SubtotalItem**)((nint)p + 16);
         *(int*)cursor = 0;
         if (*(QB_SubtotalItem**)((nint)p + 12) > last) {

@@ -75,7 +75,7 @@ internal partial class Module1 {
         }
         RegisterNativeCallbacks();
         // The module's static initialiser, which the CRT start runs before anything else.
-        RegisterExitHandler2();
+        RegisterExitHandler();
         CEstimateToolApp* app = (CEstimateToolApp*)NewBlock(ApplicationSize);
         cjg((CWinApp*)app, null);
         InitializeApplication(app);
@@ -239,7 +239,7 @@ internal partial class Module1 {
             ListViewClick(listWindow, row, 0);
             return true;
         case "delete":
-            DeleteAllItems(list);
+            DeleteSelectedItems(list);
             return true;
         case "sort":
             ListViewClick(listWindow, -1, row);

@@ -184,7 +184,7 @@ public unsafe class HostTests {
     public void RegisteredExitHandlerRunsAtTheEnd() {
         Module1.ContextPointer = Module1.@new(8u);
         Module1.ContextCount = 3;
-        Module1.RegisterExitHandler2();
+        Module1.RegisterExitHandler();
         Assert.True(Module1.ContextPointer != null);
         Module1.RunExitList();
         Assert.True(Module1.ContextPointer == null);

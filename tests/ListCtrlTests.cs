@@ -62,7 +62,7 @@ public unsafe class ListCtrlTests {
 
         Select(list, 1);
         Select(list, 3);
-        Module1.DeleteAllItems(list);
+        Module1.DeleteSelectedItems(list);
         Assert.Equal(new[] { "r0", "r2" }, Enumerable.Range(0, 2).Select(row => Module1.ItemText(list, row, 0)));
         Assert.Equal(2, *(int*)((byte*)list + 124));
         Module1.DeleteListItem(list, 0);
@@ -76,7 +76,7 @@ public unsafe class ListCtrlTests {
         *(int*)(draw + 36) = row;
         *(int*)(draw + 56) = column;
         int result = -1;
-        Module1.OnGetListDispInfo(list, (tagNMHDR*)draw, &result);
+        Module1.OnCustomDraw(list, (tagNMHDR*)draw, &result);
         return new[] { result, *(int*)(draw + 0x34), *(int*)(draw + 0x30) };
     }
 
@@ -93,7 +93,7 @@ public unsafe class ListCtrlTests {
         int result = 0;
         byte* prepaint = RecordTests.Block(60);
         *(int*)(prepaint + 12) = 1;
-        Assert.Equal(1, Module1.OnGetListDispInfo(list, (tagNMHDR*)prepaint, &result));
+        Assert.Equal(1, Module1.OnCustomDraw(list, (tagNMHDR*)prepaint, &result));
         Assert.Equal(0x20, result);
     }
 

@@ -169,7 +169,7 @@ public unsafe class RecordTests {
         int* first = (int*)Block(8), second = (int*)Block(8);
         first[0] = 100;
         second[0] = 200;
-        NativeException error = Assert.Throws<NativeException>(() => Module1.EqualsRange((std.CheckedIterator*)first, (std.CheckedIterator*)second));
+        NativeException error = Assert.Throws<NativeException>(() => Module1.NotEqualsRange((std.CheckedIterator*)first, (std.CheckedIterator*)second));
         Assert.Equal("invalid_parameter", error.Kind);
         Assert.Throws<NativeException>(() => Module1.LessThanRange((std.CheckedIterator*)first, (std.CheckedIterator*)second));
     }
