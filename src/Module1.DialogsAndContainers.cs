@@ -286,7 +286,7 @@ internal partial class Module1 {
         *(int*)((nint)p + 20) = 0;
     }
 
-    internal static unsafe void ClearListRefList(std.ListRefAllocator* p) {
+    internal static unsafe void ClearListRefList(std.ListRefVector* p) {
         QB_ListRef* first = (QB_ListRef*)*(int*)((nint)p + 12);
         if (first != null) {
             QB_ListRef* last = (QB_ListRef*)*(int*)((nint)p + 16);

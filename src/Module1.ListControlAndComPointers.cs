@@ -475,7 +475,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe QB_Estimate* AssignEstimate(QB_Estimate* p, QB_Estimate* source) {
         AssignEstimateHeader((QB_EstimateHeader*)p, (QB_EstimateHeader*)source);
-        AssignTxnVector((std.EstimateAuxVector*)((nint)p + 392), (std.EstimateAuxVector*)((nint)source + 392));
+        AssignTxnVector((std.TransVector*)((nint)p + 392), (std.TransVector*)((nint)source + 392));
         AssignLineItems((std.LineItemVector*)((nint)p + 416), (std.LineItemVector*)((nint)source + 416));
         return p;
     }
@@ -585,7 +585,7 @@ internal partial class Module1 {
     /// The cursor is zeroed before the range check so it is never left half set. It then takes the
     /// owner from offset 0 and begins at the first element.
     /// </summary>
-    internal static unsafe std.SubtotalCursor* BeginSubtotalIterator(std.SubtotalItemAllocator* p, std.SubtotalCursor* cursor) {
+    internal static unsafe std.SubtotalCursor* BeginSubtotalIterator(std.SubtotalItemVector* p, std.SubtotalCursor* cursor) {
         QB_SubtotalItem* first = *(QB_SubtotalItem**)((nint)p + 12);
         *(int*)cursor = 0;
         if (first > *(QB_SubtotalItem**)((nint)p + 16)) {
@@ -599,7 +599,7 @@ internal partial class Module1 {
     /// <summary>
     /// Same as BeginSubtotalIterator, but the cursor starts at the end pointer.
     /// </summary>
-    internal static unsafe std.SubtotalCursor* EndSubtotalIterator(std.SubtotalItemAllocator* p, std.SubtotalCursor* cursor) {
+    internal static unsafe std.SubtotalCursor* EndSubtotalIterator(std.SubtotalItemVector* p, std.SubtotalCursor* cursor) {
         QB_SubtotalItem* last = *(QB_SubtotalItem**)((nint)p + 16);
         *(int*)cursor = 0;
         if (*(QB_SubtotalItem**)((nint)p + 12) > last) {
@@ -657,7 +657,7 @@ internal partial class Module1 {
         return *(int*)p != 0;
     }
 
-    internal static unsafe IResponse* RequireResponse(ResponsePtr2* p) {
+    internal static unsafe IResponse* RequireResponse(ResponsePtr* p) {
         IResponse* pInterface = *(IResponse**)p;
         if (pInterface == null) {
             _com_issue_error(-2147467261);

@@ -191,11 +191,10 @@ internal partial class Module1 {
     /// Assigns the estimate's linked transactions, a vector of TransList records laid out like the
     /// line items: begin, end and capacity at 12, 16 and 20. Self-assignment does nothing.
     /// </summary>
-    internal static unsafe std.EstimateAuxVector* AssignTxnVector(std.EstimateAuxVector* p, std.EstimateAuxVector* _Right) {
+    internal static unsafe std.TransVector* AssignTxnVector(std.TransVector* p, std.TransVector* _Right) {
         if (p == _Right) {
             return p;
         }
-        std.TransVector* vector = (std.TransVector*)p;
         TransList* sourceFirst = *(TransList**)((nint)_Right + 12);
         TransList* sourceLast = *(TransList**)((nint)_Right + 16);
         TransList* first = *(TransList**)((nint)p + 12);
@@ -204,17 +203,17 @@ internal partial class Module1 {
         int oldCount = (int)((nint)last - (nint)first) / 104;
         int capacity = (int)(*(nint*)((nint)p + 20) - (nint)first) / 104;
         if (newCount == 0) {
-            ClearTransList(vector);
+            ClearTransList(p);
         } else if (newCount <= oldCount) {
             TransList* newLast = CopyTransRange(sourceFirst, sourceLast, first);
-            DestroyTransRange(vector, newLast, last);
+            DestroyTransRange(p, newLast, last);
             *(TransList**)((nint)p + 16) = newLast;
         } else if (newCount <= capacity) {
             TransList* middle = (TransList*)((nint)sourceFirst + oldCount * 104);
             CopyTransRange(sourceFirst, middle, first);
             *(TransList**)((nint)p + 16) = ConstructTransRange(middle, sourceLast, last);
         } else {
-            ClearTransList(vector);
+            ClearTransList(p);
             TransList* storage = (TransList*)@new((uint)(newCount * 104));
             *(TransList**)((nint)p + 12) = storage;
             *(TransList**)((nint)p + 16) = ConstructTransRange(sourceFirst, sourceLast, storage);

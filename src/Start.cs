@@ -148,7 +148,7 @@ internal partial class Module1 {
         int* loaded = (int*)NewBlock(24);
         loaded[3] = (int)records;
         loaded[4] = loaded[5] = (int)(records + lines.Count * 104);
-        AssignTxnVector((std.EstimateAuxVector*)((nint)p + 1124), (std.EstimateAuxVector*)loaded);
+        AssignTxnVector((std.TransVector*)((nint)p + 1124), (std.TransVector*)loaded);
         ClearTransList((std.TransVector*)loaded);
         delete(loaded);
     }

@@ -125,7 +125,7 @@ internal struct QB_SubtotalItem { }
 internal struct QB_TimeInterval { }
 internal struct QB_Vendor { }
 internal struct ResponseListPtr { }
-internal struct ResponsePtr2 { }
+internal struct ResponsePtr { }
 internal struct ResponseRefPtr { }
 internal struct SessionManagerPtr { }
 internal struct StringTypePtr { }
@@ -181,9 +181,8 @@ namespace std {
     internal struct CopyStubM { }
     internal struct CopyStubN { }
     internal struct DataExtensionList { }
-    internal struct EstimateAuxVector { }
     internal struct LineItemVector { }
-    internal struct ListRefAllocator { }
+    internal struct ListRefVector { }
     internal struct ObjectSlot { }
     internal struct PointerHolderA { }
     internal struct PointerHolderB { }
@@ -193,7 +192,7 @@ namespace std {
     internal struct PointerHolderF { }
     internal struct ServiceVector { }
     internal struct SubtotalCursor { }
-    internal struct SubtotalItemAllocator { }
+    internal struct SubtotalItemVector { }
     internal struct TransIterator { }
     internal struct TransVector { }
     internal struct VendorVector { }
